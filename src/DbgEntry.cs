@@ -7,10 +7,8 @@ using Meadow.Core;
 using Meadow.Core.AbiEncoding;
 using Meadow.Core.EthTypes;
 using Meadow.Core.Utils;
-using Meadow.JsonRpc.Caller;
 using Meadow.JsonRpc.Client;
 using Meadow.JsonRpc.Types;
-using Meadow.JsonRpc.SolidityTypes;
 
 namespace Meadow.DebugSol.Generated {
     #region Contract
@@ -199,7 +197,7 @@ namespace Meadow.DebugSol.Generated {
                 "f6391f5c32d9c69d2a47ea670b442974b53935d1edc7fd64eb21e047a839171b_03" => new AccessControl.RoleRevoked(log),
                 "8c5be1e5ebec7d5bd14f71427d1e84f3dd0314c0f7b2291e5b200ac8c7c3b925_02" => new IERC20.Approval(log),
                 "ddf252ad1be2c89b69c2b068fc378daa952ba7f163c4a11628f55a4df523b3ef_02" => new IERC20.Transfer(log),
-                "002b86fbf10a02f2b6be13e5a49123154b725f53f0246a00e4b0d5bb57356068_00" => new NFTClaimStage2WL.MintConfigUpdated(log),
+                "5195707473f8efccfc6920a32e52a73c298b00ce459cfea6691d662b55853d55_00" => new NFTClaimStage2WL.MintConfigUpdated(log),
                 "f1a869817733568a4d9fdcfb9d02c2e19967dfa6635304703a7f6881b4285311_02" => new NFTClaimStage2WL.NFTClaimed(log),
                 "5ca814e8750431ce4d53faa6b24fbf00f6b53f5918a00ab430c0473ba6263424_00" => new NFTClaimStage2WL.ParseUpdated(log),
                 "ac7ca0a94e285198d436d769bcb8fb1eeaf90caf667da852590812bf0459424a_00" => new DbgEntry.EvmPrint(log),

@@ -48,7 +48,7 @@ namespace Meadow.DebugSol.Generated
 		{
 		}
 
-		public static async Task<NFTClaimStage2WL> Deploy(Address _nftAddress, UInt256 _nftIdStart, Address _mintConfig, IJsonRpcClient rpcClient, TransactionParams transactionParams = null, Address? defaultFromAccount = null)
+		public static async Task<NFTClaimStage2WL> Deploy(Address _nftAddress, UInt256 _nftIdStart, (UInt256 startTime, Address feeTo, UInt256 fee, Address mintStage1, UInt256 mintStage1EndAt) _mintConfig, IJsonRpcClient rpcClient, TransactionParams transactionParams = null, Address? defaultFromAccount = null)
 		{
 			// A null transactionParams is replaced with a fresh object, so the caller's null is
 			// never dereferenced.
@@ -60,12 +60,15 @@ namespace Meadow.DebugSol.Generated
 			// and the client's later default use the same account.
 			transactionParams.From = transactionParams.From ?? defaultFromAccount;
 			// Constructor arguments are ABI-encoded in constructor order: NFT address, first id,
-			// config address. Swapping the two addresses still encodes without error but deploys a
-			// wrongly wired contract.
+			// then the config struct as a static tuple, its five fields as five words in order.
 			byte[] encodedConstructorArgs = EncoderUtil.Encode(
 				EncoderFactory.LoadEncoder<Address>("address", ref _nftAddress),
 				EncoderFactory.LoadEncoder<UInt256>("uint256", ref _nftIdStart),
-				EncoderFactory.LoadEncoder<Address>("address", ref _mintConfig)
+				EncoderFactory.LoadEncoder<UInt256>("uint256", ref _mintConfig.startTime),
+				EncoderFactory.LoadEncoder<Address>("address", ref _mintConfig.feeTo),
+				EncoderFactory.LoadEncoder<UInt256>("uint256", ref _mintConfig.fee),
+				EncoderFactory.LoadEncoder<Address>("address", ref _mintConfig.mintStage1),
+				EncoderFactory.LoadEncoder<UInt256>("uint256", ref _mintConfig.mintStage1EndAt)
 			);
 			Address address = await ContractFactory.Deploy(rpcClient, BYTECODE_BYTES.Value, transactionParams,
 				encodedConstructorArgs);
@@ -76,12 +79,16 @@ namespace Meadow.DebugSol.Generated
 		/// Unlike Deploy, this resolves no accounts and sends nothing. It only bundles the bytecode
 		/// and encoded arguments for the returned deployer.
 		/// </summary>
-		public static ContractDeployer<NFTClaimStage2WL> New(Address _nftAddress, UInt256 _nftIdStart, Address _mintConfig, IJsonRpcClient rpcClient, TransactionParams transactionParams = null, Address? defaultFromAccount = null)
+		public static ContractDeployer<NFTClaimStage2WL> New(Address _nftAddress, UInt256 _nftIdStart, (UInt256 startTime, Address feeTo, UInt256 fee, Address mintStage1, UInt256 mintStage1EndAt) _mintConfig, IJsonRpcClient rpcClient, TransactionParams transactionParams = null, Address? defaultFromAccount = null)
 		{
 			byte[] encodedConstructorArgs = EncoderUtil.Encode(
 				EncoderFactory.LoadEncoder<Address>("address", ref _nftAddress),
 				EncoderFactory.LoadEncoder<UInt256>("uint256", ref _nftIdStart),
-				EncoderFactory.LoadEncoder<Address>("address", ref _mintConfig)
+				EncoderFactory.LoadEncoder<UInt256>("uint256", ref _mintConfig.startTime),
+				EncoderFactory.LoadEncoder<Address>("address", ref _mintConfig.feeTo),
+				EncoderFactory.LoadEncoder<UInt256>("uint256", ref _mintConfig.fee),
+				EncoderFactory.LoadEncoder<Address>("address", ref _mintConfig.mintStage1),
+				EncoderFactory.LoadEncoder<UInt256>("uint256", ref _mintConfig.mintStage1EndAt)
 			);
 			return new ContractDeployer<NFTClaimStage2WL>(rpcClient, BYTECODE_BYTES.Value, transactionParams, defaultFromAccount, encodedConstructorArgs);
 		}
@@ -94,9 +101,9 @@ namespace Meadow.DebugSol.Generated
 		[EventSignature(SIGNATURE)]
 		public class MintConfigUpdated : EventLog
 		{
-			public const string SIGNATURE = "002b86fbf10a02f2b6be13e5a49123154b725f53f0246a00e4b0d5bb57356068";
+			public const string SIGNATURE = "5195707473f8efccfc6920a32e52a73c298b00ce459cfea6691d662b55853d55";
 
-			public readonly Address config;
+			public readonly (UInt256 startTime, Address feeTo, UInt256 fee, Address mintStage1, UInt256 mintStage1EndAt) config;
 
 			public override string EventName
 			{
@@ -123,10 +130,14 @@ namespace Meadow.DebugSol.Generated
 				AbiTypeInfo[] indexed_args = new AbiTypeInfo[] { };
 				var topics_abiDecodeBuffer = new AbiDecodeBuffer(topics_in, indexed_args);
 				Span<byte> data_in = log.Data;
-				AbiTypeInfo[] data_types = new AbiTypeInfo[] { "address" };
+				AbiTypeInfo[] data_types = new AbiTypeInfo[] { "uint256", "address", "uint256", "address", "uint256" };
 				var data_abiDecodeBuffer = new AbiDecodeBuffer(data_in, data_types);
-				DecoderFactory.Decode(data_types[0], ref data_abiDecodeBuffer, out config);
-				LogArgs = new (string name, string type, bool indexed, object val)[] { ("config", "address", false, config) };
+				DecoderFactory.Decode(data_types[0], ref data_abiDecodeBuffer, out config.startTime);
+				DecoderFactory.Decode(data_types[1], ref data_abiDecodeBuffer, out config.feeTo);
+				DecoderFactory.Decode(data_types[2], ref data_abiDecodeBuffer, out config.fee);
+				DecoderFactory.Decode(data_types[3], ref data_abiDecodeBuffer, out config.mintStage1);
+				DecoderFactory.Decode(data_types[4], ref data_abiDecodeBuffer, out config.mintStage1EndAt);
+				LogArgs = new (string name, string type, bool indexed, object val)[] { ("config", "(uint256,address,uint256,address,uint256)", false, config) };
 			}
 		}
 
@@ -503,10 +514,10 @@ namespace Meadow.DebugSol.Generated
 			return EthFunc.Create<UInt256>(this, txData, "uint256", DecoderFactory.Decode<UInt256>);
 		}
 
-		public EthFunc updateMintConfig(Address config)
+		public EthFunc updateMintConfig((UInt256 startTime, Address feeTo, UInt256 fee, Address mintStage1, UInt256 mintStage1EndAt) config)
 		{
-			// Only the config address is encoded as the argument.
-			byte[] txData = EncoderUtil.GetFunctionCallBytes("updateMintConfig(tuple)", EncoderFactory.LoadEncoder<Address>("address", ref config));
+			// The config struct is encoded as a static tuple: its five fields as five words in order.
+			byte[] txData = EncoderUtil.GetFunctionCallBytes("updateMintConfig((uint256,address,uint256,address,uint256))", EncoderFactory.LoadEncoder<UInt256>("uint256", ref config.startTime), EncoderFactory.LoadEncoder<Address>("address", ref config.feeTo), EncoderFactory.LoadEncoder<UInt256>("uint256", ref config.fee), EncoderFactory.LoadEncoder<Address>("address", ref config.mintStage1), EncoderFactory.LoadEncoder<UInt256>("uint256", ref config.mintStage1EndAt));
 			return EthFunc.Create(this, txData);
 		}
 

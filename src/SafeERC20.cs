@@ -87,8 +87,8 @@ namespace Meadow.DebugSol.Generated
             => HexUtil.HexToBytes(GeneratedSolcData<SafeERC20>.Default.GetSolcBytecodeInfo("@openzeppelin/contracts/token/ERC20/utils/SafeERC20.sol", "SafeERC20").Bytecode));
     }
 
-    [SolidityContractAttribute(typeof(Address), "@openzeppelin/contracts/utils/Address.sol", "Address")]
-    public class Address : BaseContract
+    [SolidityContractAttribute(typeof(AddressLibrary), "@openzeppelin/contracts/utils/Address.sol", "Address")]
+    public class AddressLibrary : BaseContract
     {
         public const string CONTRACT_SOL_FILE = "@openzeppelin/contracts/utils/Address.sol";
         public const string CONTRACT_NAME = "Address";
@@ -101,7 +101,7 @@ namespace Meadow.DebugSol.Generated
         // this constructor should be used to enable event parsing.
         // Since known contract addresses map has Address as a key, having multiple instances of a contract
         // at the same address is not supported - last one will be in effect.
-        private Address(IJsonRpcClient rpcClient, EthAddress address, EthAddress defaultFromAccount)
+        private AddressLibrary(IJsonRpcClient rpcClient, EthAddress address, EthAddress defaultFromAccount)
             : base(rpcClient, address, defaultFromAccount)
         {
             // This library declares no events, so an empty type list is registered for its
@@ -111,19 +111,19 @@ namespace Meadow.DebugSol.Generated
 
         // Use this creator when the contract is already deployed.
         // The contract supports all of its functions.
-        public static async Task<Address> At(IJsonRpcClient rpcClient, EthAddress address, EthAddress? defaultFromAccount = null)
+        public static async Task<AddressLibrary> At(IJsonRpcClient rpcClient, EthAddress address, EthAddress? defaultFromAccount = null)
         {
             // The first node account is used as the default sender when none is supplied.
             defaultFromAccount ??= (await rpcClient.Accounts())[0];
-            return new Address(rpcClient, address, defaultFromAccount.Value);
+            return new AddressLibrary(rpcClient, address, defaultFromAccount.Value);
         }
 
-        public Address()
+        public AddressLibrary()
         {
         }
 
         // Use transactionParams for arguments input about deploying contract.
-        public static async Task<Address> Deploy(IJsonRpcClient rpcClient, TransactionParams transactionParams = null,
+        public static async Task<AddressLibrary> Deploy(IJsonRpcClient rpcClient, TransactionParams transactionParams = null,
             EthAddress? defaultFromAccount = null)
         {
             transactionParams ??= new TransactionParams();
@@ -140,18 +140,18 @@ namespace Meadow.DebugSol.Generated
 
             // The deployment carries no constructor arguments.
             var contractAddress = await ContractFactory.Deploy(rpcClient, BYTECODE_BYTES.Value, transactionParams, constructorParamBytes);
-            return new Address(rpcClient, contractAddress, defaultFromAccount.Value);
+            return new AddressLibrary(rpcClient, contractAddress, defaultFromAccount.Value);
         }
 
         // Use transactionParams for arguments input about deploying contract.
-        public static ContractDeployer<Address> New(IJsonRpcClient rpcClient,
+        public static ContractDeployer<AddressLibrary> New(IJsonRpcClient rpcClient,
             TransactionParams transactionParams = null, EthAddress? defaultFromAccount = null)
         {
             // Constructor with no args
             var constructorInputBytes = Array.Empty<byte>();
 
             // The deployer receives the unresolved defaults and applies them when it runs.
-            return new ContractDeployer<Address>(rpcClient, BYTECODE_BYTES.Value, transactionParams, defaultFromAccount, constructorInputBytes);
+            return new ContractDeployer<AddressLibrary>(rpcClient, BYTECODE_BYTES.Value, transactionParams, defaultFromAccount, constructorInputBytes);
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace Meadow.DebugSol.Generated
         /// Bytecode is read from compiler output only when first requested.
         /// </summary>
         public static Lazy<byte[]> BYTECODE_BYTES = new Lazy<byte[]>(()
-            => HexUtil.HexToBytes(GeneratedSolcData<Address>.Default.GetSolcBytecodeInfo("@openzeppelin/contracts/utils/Address.sol", "Address").Bytecode));
+            => HexUtil.HexToBytes(GeneratedSolcData<AddressLibrary>.Default.GetSolcBytecodeInfo("@openzeppelin/contracts/utils/Address.sol", "Address").Bytecode));
     }
 
     [SolidityContractAttribute(typeof(Context), "@openzeppelin/contracts/utils/Context.sol", "Context")]
