@@ -103,7 +103,8 @@ contract NFTClaimStage2WL is AccessControl, ReentrancyGuard {
         require(block.timestamp >= mintConfig.startTime, "NFTClaim: not started");
         if (mintParse == 1) {
             uint256 left = parse1Left[msg.sender];
-            require(left >= nftCount, "NFTClaim: not enough left");
+            require(left != 0, "NFTClaim: not listed");
+            require(left >= nftCount, "NFTClaim: over the count");
             parse1Left[msg.sender] = left - nftCount;
             if (left == nftCount) whiteCount--;
         } else if (mintParse == 2) {

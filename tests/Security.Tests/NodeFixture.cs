@@ -46,6 +46,13 @@ public sealed class NodeFixture : IAsyncLifetime
         return Task.CompletedTask;
     }
 
+    public static TransactionParams From(Address account, long value = 0) => new TransactionParams { From = account, Value = value };
+
+    public static EventLog Parse(FilterLogObject log) => ContractEventLogHelper.Parse(log.Topics[0].ToString(), log);
+
+    public static async Task Refused(string reason, Task transaction) =>
+        Assert.Contains(reason, (await Assert.ThrowsAsync<JsonRpcErrorException>(() => transaction)).Message);
+
     /// <summary>Deploys a stand-in contract from stubs/ with its encoded constructor arguments.</summary>
     public async Task<Address> DeployStub(string name, params IAbiTypeEncoder[] args) =>
         await ContractFactory.Deploy(Client, GeneratedSolcData<DbgEntry>.Default.GetSolcBytecodeInfo($"stubs/{name}.sol", name).Bytecode.HexToBytes(),
