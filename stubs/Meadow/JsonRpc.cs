@@ -68,7 +68,7 @@ namespace Meadow.JsonRpc.Client
             catch (RpcResponseException e)
             {
                 // The node's error message carries the revert reason of a failed call or estimate.
-                throw new JsonRpcErrorException(method + ": " + e.RpcError.Message, e);
+                throw new JsonRpcErrorException(e.RpcError.Message, e);
             }
         }
 
