@@ -20,7 +20,6 @@ namespace Meadow.Core.AbiEncoding
         public AbiTypeInfo(string solidityName) => SolidityName = solidityName;
         public string SolidityName { get; }
         public static implicit operator AbiTypeInfo(string solidityName) => new AbiTypeInfo(solidityName);
-        public override string ToString() => SolidityName;
     }
 
     public interface IAbiTypeEncoder

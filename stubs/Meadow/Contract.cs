@@ -18,14 +18,7 @@ namespace Meadow.Contract
     {
         public SolidityContractAttribute(Type type, string filePath, string contractName)
         {
-            Type = type;
-            FilePath = filePath;
-            ContractName = contractName;
         }
-
-        public Type Type { get; }
-        public string FilePath { get; }
-        public string ContractName { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -179,12 +172,8 @@ namespace Meadow.Contract
     {
         protected EventLog(FilterLogObject log)
         {
-            Log = log;
-            Address = log.Address;
         }
 
-        public FilterLogObject Log { get; }
-        public Address Address { get; }
         public abstract string EventName { get; }
         public abstract string EventSignature { get; }
         public (string Name, string Type, bool Indexed, object Value)[] LogArgs { get; set; }

@@ -26,8 +26,6 @@ namespace Meadow.Core.EthTypes
         public override bool Equals(object obj) => obj is Address other && Equals(other);
         public override int GetHashCode() => GetHexString(false).GetHashCode();
         public override string ToString() => GetHexString(true);
-        public static bool operator ==(Address a, Address b) => a.Equals(b);
-        public static bool operator !=(Address a, Address b) => !a.Equals(b);
     }
 
     /// <summary>A 256-bit unsigned integer.</summary>
@@ -47,14 +45,11 @@ namespace Meadow.Core.EthTypes
         public static implicit operator UInt256(long value) => new UInt256(value);
         public static implicit operator BigInteger(UInt256 value) => value._value;
         public static explicit operator long(UInt256 value) => (long)value._value;
-        public static explicit operator ulong(UInt256 value) => (ulong)value._value;
 
         public bool Equals(UInt256 other) => _value == other._value;
         public override bool Equals(object obj) => obj is UInt256 other && Equals(other);
         public override int GetHashCode() => _value.GetHashCode();
         public override string ToString() => _value.ToString(CultureInfo.InvariantCulture);
-        public static bool operator ==(UInt256 a, UInt256 b) => a.Equals(b);
-        public static bool operator !=(UInt256 a, UInt256 b) => !a.Equals(b);
     }
 
     /// <summary>One 32-byte word, such as a log topic.</summary>

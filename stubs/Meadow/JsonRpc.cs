@@ -31,7 +31,6 @@ namespace Meadow.JsonRpc.Types
 
     public class TransactionReceipt
     {
-        public string TransactionHash { get; set; }
         public Address? ContractAddress { get; set; }
         public bool Status { get; set; }
         public FilterLogObject[] Logs { get; set; }
@@ -91,9 +90,8 @@ namespace Meadow.JsonRpc.Client
             var contractAddress = (string)receipt["contractAddress"];
             return new TransactionReceipt
             {
-                TransactionHash = transactionHash,
                 ContractAddress = contractAddress == null ? null : new Address(contractAddress),
-                Status = Number(receipt["status"]) == 1,
+                Status = (System.Numerics.BigInteger)Number(receipt["status"]) == 1,
                 Logs = receipt["logs"].Select(ToLog).ToArray(),
             };
         }
