@@ -91,7 +91,7 @@ namespace Meadow.JsonRpc.Client
             return new TransactionReceipt
             {
                 ContractAddress = contractAddress == null ? null : new Address(contractAddress),
-                Status = (System.Numerics.BigInteger)Number(receipt["status"]) == 1,
+                Status = (string)receipt["status"] == "0x1",
                 Logs = receipt["logs"].Select(ToLog).ToArray(),
             };
         }

@@ -1,7 +1,5 @@
-using System.Text;
 using Meadow.Contract;
 using Meadow.Core.AbiEncoding;
-using Meadow.Core.Crypto;
 using Meadow.Core.EthTypes;
 using Meadow.DebugSol.Generated;
 using Meadow.JsonRpc.Client;
@@ -134,8 +132,8 @@ public class ClaimContractTests(NodeFixture node)
         var accessControl = await AccessControl.At(node.Client, claim.ContractAddress);
         var roles = await IAccessControl.At(node.Client, claim.ContractAddress);
         var manage = await claim.MANAGE_ROLE().Call();
-        Assert.Equal(KeccakHash.ComputeHash(Encoding.UTF8.GetBytes("MANAGE_ROLE")), manage);
-        Assert.Equal(KeccakHash.ComputeHash(Encoding.UTF8.GetBytes("UPDATE_WL_ROLE")), await claim.UPDATE_WL_ROLE().Call());
+        Assert.Equal(Keccak("MANAGE_ROLE"), manage);
+        Assert.Equal(Keccak("UPDATE_WL_ROLE"), await claim.UPDATE_WL_ROLE().Call());
         Assert.Equal(new byte[32], await accessControl.DEFAULT_ADMIN_ROLE().Call());
         Assert.Equal(new byte[32], await roles.getRoleAdmin(manage).Call());
         Assert.True(await roles.hasRole(manage, Accounts[0]).Call());

@@ -1,8 +1,10 @@
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using Meadow.Contract;
 using Meadow.Core.AbiEncoding;
+using Meadow.Core.Crypto;
 using Meadow.Core.EthTypes;
 using Meadow.Core.Utils;
 using Meadow.DebugSol.Generated;
@@ -49,6 +51,8 @@ public sealed class NodeFixture : IAsyncLifetime
     public static TransactionParams From(Address account, long value = 0) => new TransactionParams { From = account, Value = value };
 
     public static EventLog Parse(FilterLogObject log) => ContractEventLogHelper.Parse(log.Topics[0].ToString(), log);
+
+    public static byte[] Keccak(string text) => KeccakHash.ComputeHash(Encoding.UTF8.GetBytes(text));
 
     public static async Task Refused(string reason, Task transaction) =>
         Assert.Contains(reason, (await Assert.ThrowsAsync<JsonRpcErrorException>(() => transaction)).Message);

@@ -1,4 +1,3 @@
-using System.Text;
 using Meadow.Contract;
 using Meadow.Core.AbiEncoding;
 using Meadow.Core.Crypto;
@@ -18,8 +17,6 @@ public class TokenTests(NodeFixture node)
     Address[] Accounts => node.Accounts;
 
     async Task<Address> DeployToken(UInt256 supply) => await node.DeployStub("PermitToken", EncoderFactory.LoadEncoder("uint256", ref supply));
-
-    static byte[] Keccak(string text) => KeccakHash.ComputeHash(Encoding.UTF8.GetBytes(text));
 
     [Fact]
     public async Task Erc20MovesTokensAndEmits()
