@@ -88,6 +88,10 @@ namespace Meadow.Core.AbiEncoding
 
         public AbiDecodeBuffer(Span<byte> data, params AbiTypeInfo[] types)
         {
+            // Each value takes at least one word; Nethereum would read missing words as zeros, such as
+            // the empty answer of a call to an address without code.
+            if (data.Length < 32 * types.Length)
+                throw new ArgumentException($"{data.Length} bytes are too few for ({string.Join(",", types.Select(t => t.SolidityName))})");
             _values = types.Length == 0 ? Array.Empty<object>() : new ParameterDecoder()
                 .DecodeDefaultData(data.ToArray(), types.Select((t, i) => new Parameter(t.SolidityName, i + 1)).ToArray())
                 .Select(output => output.Result).ToArray();

@@ -46,6 +46,8 @@ public class TokenTests(NodeFixture node)
         await token.approve(Accounts[1], 10).SendTransaction();
         await Refused("insufficient allowance", token.transferFrom(Accounts[0], Accounts[3], 11).SendTransaction(From(Accounts[1])));
         Assert.Equal((UInt256)1000, await token.balanceOf(Accounts[0]).Call());
+        var noToken = await IERC20.At(node.Client, Accounts[5]);
+        await Assert.ThrowsAsync<ArgumentException>(() => noToken.balanceOf(Accounts[0]).Call());
     }
 
     [Fact]
