@@ -11,8 +11,7 @@ public class StartTests(NodeFixture node)
     public async Task DebugEntryPrintsItsConstructorThroughTheHelper()
     {
         var entry = await DbgEntry.Deploy(node.Client);
-        var logs = await node.Client.GetLogs(entry.ContractAddress);
-        var print = Assert.IsType<DbgEntry.EvmPrint>(ContractEventLogHelper.Parse(logs.Single().Topics[0].ToString(), logs.Single()));
+        var print = Assert.IsType<DbgEntry.EvmPrint>(NodeFixture.Parse((await node.Client.GetLogs(entry.ContractAddress)).Single()));
         Assert.Equal("DbgEntry.constructor", print.unamed0);
         Assert.Equal("EvmPrint", print.EventName);
     }
