@@ -230,7 +230,7 @@ namespace Meadow.DebugSol.Generated {
                     // Topic 0 is the signature hash, so it is skipped. The remaining topics are
                     // 32-byte words, one per indexed argument, read back to back. Three indexed
                     // arguments give 3 topics and 96 bytes.
-                    byte[] data = System.Runtime.InteropServices.MemoryMarshal.AsBytes<Meadow.Core.EthTypes.Data>(log.Topics.AsSpan().Slice(0 + 1)).ToArray();
+                    byte[] data = System.Runtime.InteropServices.MemoryMarshal.AsBytes<Meadow.Core.EthTypes.Data>(log.Topics.AsSpan().Slice(1)).ToArray();
                     // These types must follow the order in which the indexed arguments appear in
                     // the topics.
                     var abiTypes = new Meadow.Core.AbiEncoding.AbiTypeInfo[] {
@@ -280,7 +280,7 @@ namespace Meadow.DebugSol.Generated {
                 {
                     // Addresses arrive as 32-byte topic words. The address decoder reads them from
                     // the right-aligned 20 bytes of each word.
-                    byte[] data = System.Runtime.InteropServices.MemoryMarshal.AsBytes<Meadow.Core.EthTypes.Data>(log.Topics.AsSpan().Slice(0 + 1)).ToArray();
+                    byte[] data = System.Runtime.InteropServices.MemoryMarshal.AsBytes<Meadow.Core.EthTypes.Data>(log.Topics.AsSpan().Slice(1)).ToArray();
                     // The order is role, account, sender, matching topics 1 to 3.
                     var abiTypes = new Meadow.Core.AbiEncoding.AbiTypeInfo[] {
                         "bytes32",
@@ -327,7 +327,7 @@ namespace Meadow.DebugSol.Generated {
                 {
                     // The layout is the same as RoleGranted: topic 0 is skipped, then role,
                     // account and sender take one 32-byte topic each.
-                    byte[] data = System.Runtime.InteropServices.MemoryMarshal.AsBytes<Meadow.Core.EthTypes.Data>(log.Topics.AsSpan().Slice(0 + 1)).ToArray();
+                    byte[] data = System.Runtime.InteropServices.MemoryMarshal.AsBytes<Meadow.Core.EthTypes.Data>(log.Topics.AsSpan().Slice(1)).ToArray();
                     var abiTypes = new Meadow.Core.AbiEncoding.AbiTypeInfo[] {
                         "bytes32",
                         "address",
