@@ -1,7 +1,6 @@
 namespace Meadow.DebugSol.Generated
 {
     using System;
-    using System.Linq;
     using System.Runtime.InteropServices;
     using System.Threading.Tasks;
     using Meadow.Contract;
@@ -33,7 +32,7 @@ namespace Meadow.DebugSol.Generated
             // raw logs from this address to Approval and Transfer; a later registration for the
             // same address replaces this one.
             EventLogUtil.RegisterDeployedContractEventTypes(address.GetHexString(true),
-                new[] { typeof(Approval), typeof(Transfer) }.ToArray());
+                new[] { typeof(Approval), typeof(Transfer) });
         }
 
         // Use this creator when the contract is already deployed.
