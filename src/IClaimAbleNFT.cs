@@ -46,16 +46,16 @@ namespace Meadow.DebugSol.Generated
             defaultFromAccount = defaultFromAccount ?? transactionParams.From ?? (await rpcClient.Accounts())[0];
             transactionParams.From = transactionParams.From ?? defaultFromAccount;
             // The constructor takes no arguments, so nothing is appended after the bytecode.
-            var code = Array.Empty<byte>();
-            var address = await ContractFactory.Deploy(rpcClient, BYTECODE_BYTES.Value, transactionParams, code);
+            var constructorParamBytes = Array.Empty<byte>();
+            var address = await ContractFactory.Deploy(rpcClient, BYTECODE_BYTES.Value, transactionParams, constructorParamBytes);
             return new IClaimAbleNFT(rpcClient, address, defaultFromAccount.Value);
         }
         
         [Obsolete("This contract does not implement all functions and cannot be deployed.")]
         public static ContractDeployer<IClaimAbleNFT> New(IJsonRpcClient rpcClient, TransactionParams transactionParams = null, Address? defaultFromAccount = null)
         {
-            byte[] code = Array.Empty<byte>();
-            return new ContractDeployer<IClaimAbleNFT>(rpcClient, BYTECODE_BYTES.Value, transactionParams, defaultFromAccount, code);
+            byte[] constructorParamBytes = Array.Empty<byte>();
+            return new ContractDeployer<IClaimAbleNFT>(rpcClient, BYTECODE_BYTES.Value, transactionParams, defaultFromAccount, constructorParamBytes);
         }
         
         public EthFunc safeMint(Address to, UInt256 tokenID)
