@@ -27,10 +27,9 @@ namespace Meadow.DebugSol.Generated
         : base(rpcClient, address, defaultFromAccount)
     {
       // Registers this address for event decoding so that logs emitted from it during calls can be
-      // matched to known event types. The chained call list is empty, so no event types are added
-      // for this contract.
-      EventLogUtil.RegisterDeployedContractEventTypes(address.GetHexString(true))
-          ;
+      // matched to known event types. No event types are passed, so none are added for this
+      // contract.
+      EventLogUtil.RegisterDeployedContractEventTypes(address.GetHexString(true));
     }
     public static async Task<ERC165> At(IJsonRpcClient rpcClient, Address address, Address? defaultFromAccount = null)
     {
@@ -124,8 +123,7 @@ namespace Meadow.DebugSol.Generated
     private IERC165(IJsonRpcClient rpcClient, Address address, Address defaultFromAccount)
         : base(rpcClient, address, defaultFromAccount)
     {
-      EventLogUtil.RegisterDeployedContractEventTypes(address.GetHexString(true))
-          ;
+      EventLogUtil.RegisterDeployedContractEventTypes(address.GetHexString(true));
     }
     public static async Task<IERC165> At(IJsonRpcClient rpcClient, Address address, Address? defaultFromAccount = null)
     {
@@ -184,8 +182,7 @@ namespace Meadow.DebugSol.Generated
     private Math(IJsonRpcClient rpcClient, Address address, Address defaultFromAccount)
         : base(rpcClient, address, defaultFromAccount)
     {
-      EventLogUtil.RegisterDeployedContractEventTypes(address.GetHexString(true))
-          ;
+      EventLogUtil.RegisterDeployedContractEventTypes(address.GetHexString(true));
     }
     public static async Task<Math> At(IJsonRpcClient rpcClient, Address address, Address? defaultFromAccount = null)
     {
@@ -224,8 +221,7 @@ namespace Meadow.DebugSol.Generated
     private SignedMath(IJsonRpcClient rpcClient, Address address, Address defaultFromAccount)
         : base(rpcClient, address, defaultFromAccount)
     {
-      EventLogUtil.RegisterDeployedContractEventTypes(address.GetHexString(true))
-          ;
+      EventLogUtil.RegisterDeployedContractEventTypes(address.GetHexString(true));
     }
     public static async Task<SignedMath> At(IJsonRpcClient rpcClient, Address address, Address? defaultFromAccount = null)
     {
@@ -264,8 +260,7 @@ namespace Meadow.DebugSol.Generated
     private Strings(IJsonRpcClient rpcClient, Address address, Address defaultFromAccount)
         : base(rpcClient, address, defaultFromAccount)
     {
-      EventLogUtil.RegisterDeployedContractEventTypes(address.GetHexString(true))
-          ;
+      EventLogUtil.RegisterDeployedContractEventTypes(address.GetHexString(true));
     }
     public static async Task<Strings> At(IJsonRpcClient rpcClient, Address address, Address? defaultFromAccount = null)
     {
@@ -304,8 +299,7 @@ namespace Meadow.DebugSol.Generated
     private EnumerableSet(IJsonRpcClient rpcClient, Address address, Address defaultFromAccount)
         : base(rpcClient, address, defaultFromAccount)
     {
-      EventLogUtil.RegisterDeployedContractEventTypes(address.GetHexString(true))
-          ;
+      EventLogUtil.RegisterDeployedContractEventTypes(address.GetHexString(true));
     }
     public static async Task<EnumerableSet> At(IJsonRpcClient rpcClient, Address address, Address? defaultFromAccount = null)
     {
